@@ -142,7 +142,7 @@ public class JobTests
         Ordered(output, "position=(-5.54, -2.84, 0)", "velocity=(2, 0, 0)", "scene=1", "sound: jumpSound", "velocity=(2, 8, 0)",
             "JumpRight=True", "Jumps=1", "JumpRight=False", "Jumps=1");
         Assert.DoesNotContain("Jumps=2", output);
-        Assert.Equal(1, Regex.Matches(output, "jumpSound").Count);
+        Assert.Single(Regex.Matches(output, "jumpSound"));
     }
 
     [Fact]

@@ -15,14 +15,13 @@ using UnityEngine.UI;
 public static class Host
 {
     const float FrameTime = 0.02f;
-    static TextWriter output;
+    static TextWriter output => Engine.output;
 
     public static void Main(string[] args) => Run(args.Length > 0 ? args[0] : "Logo", System.Console.In, System.Console.Out);
 
     /// <summary>Starts at the scene and follows the commands until the input ends or the game quits.</summary>
     public static void Run(string scene, TextReader input, TextWriter writer)
     {
-        output = writer;
         Engine.Start(scene, Build, writer);
         string line;
         while (!Engine.quit && (line = input.ReadLine()) != null)
