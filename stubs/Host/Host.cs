@@ -70,7 +70,7 @@ public static class Host
     static void Press(string button)
     {
         string[] parts = button.Split('.');
-        MonoBehaviour script = Scripts().FirstOrDefault(s => s.GetType().Name == parts[0]);
+        MonoBehaviour script = Engine.Scripts().FirstOrDefault(s => s.GetType().Name == parts[0]);
         if (script is null || parts.Length != 2 || script.GetType().GetMethod(parts[1], System.Type.EmptyTypes) is null)
         {
             output.WriteLine("no button for " + button);
@@ -129,8 +129,6 @@ public static class Host
 
     static GameObject Find(string name) => Engine.Objects.FirstOrDefault(go => go.name == name);
 
-    static IEnumerable<MonoBehaviour> Scripts() => Engine.Objects.SelectMany(go => go.components.OfType<MonoBehaviour>());
-
     static T Script<T>(string name, string tag = "Untagged", float x = 0, float y = 0) where T : MonoBehaviour
     {
         var go = new GameObject(name) { tag = tag };
@@ -181,7 +179,7 @@ public static class Host
                 output.WriteLine("no scene named " + scene);
                 return;
         }
-        foreach (MonoBehaviour script in Scripts().ToList()) Wire(script);
+        foreach (MonoBehaviour script in Engine.Scripts().ToList()) Wire(script);
         foreach (GameObject go in Engine.Objects.ToList())
         {
             Match numbered = Regex.Match(go.name, @"^(level|next|teleport)(\d+)$");
@@ -206,7 +204,7 @@ public static class Host
             System.Type type = field.FieldType;
             if (field.GetValue(script) is not null || !typeof(Object).IsAssignableFrom(type)) continue;
             if (typeof(MonoBehaviour).IsAssignableFrom(type))
-                field.SetValue(script, Scripts().FirstOrDefault(type.IsInstanceOfType));
+                field.SetValue(script, Engine.Scripts().FirstOrDefault(type.IsInstanceOfType));
             else if (type != typeof(GameObject) && script.GetComponent(type) is Component own)
                 field.SetValue(script, own);
             else

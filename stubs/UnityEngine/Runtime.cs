@@ -109,7 +109,7 @@ namespace UnityEngine
             Input.mouse = mouse;
             Input.key = key;
             Time.deltaTime = seconds * Time.timeScale;
-            List<MonoBehaviour> scripts = Objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
+            List<MonoBehaviour> scripts = Scripts().ToList();
             foreach (MonoBehaviour script in scripts)
             {
                 if (Running(script) && !script.started)
@@ -125,7 +125,7 @@ namespace UnityEngine
                 if (!c.owner || !c.owner.gameObject.activeSelf) Coroutines.Remove(c);
                 else if ((c.wait -= Time.deltaTime) <= 0.0001f && !c.Advance()) Coroutines.Remove(c);
             }
-            foreach (GameObject go in Objects.Where(go => go.activeSelf).ToList())
+            foreach (GameObject go in Objects.Where(go => go.activeSelf))
             {
                 if (go.GetComponent<Rigidbody2D>() is Rigidbody2D body)
                 {
@@ -142,6 +142,8 @@ namespace UnityEngine
                 Load(scene);
             }
         }
+
+        internal static IEnumerable<MonoBehaviour> Scripts() => Objects.SelectMany(go => go.components.OfType<MonoBehaviour>());
 
         static bool Running(MonoBehaviour script) => script && script.enabled && script.gameObject.activeSelf;
 
